@@ -9,6 +9,8 @@ using Xunit;
 
 namespace RalteRia.Data.Tests {
 	public class BookingTests {
+		static bool[] Flags(wsInventoryLineRate rate) => new[] { rate.bClose, rate.bCloseCheckIn, rate.bCloseCheckOut, rate.bCloseCheckOutTomorrow };
+
 		[Fact]
 		public void SearchRequestCrossesXmlAndGivesItsKey() {
 			var request = new wsSearchHorels_Request {
@@ -27,15 +29,15 @@ namespace RalteRia.Data.Tests {
 			Assert.Equal(new DateTime(2001, 1, 1), new wsDate { Year = 2024, Month = 13, Day = 1 }.Value);
 
 			var rate = JsonConvert.DeserializeObject<wsInventoryLineRate>("{\"eBoardBase\":2,\"iRestrictions\":6}");
-			Assert.Equal(new[] { false, true, true, false }, new[] { rate.bClose, rate.bCloseCheckIn, rate.bCloseCheckOut, rate.bCloseCheckOutTomorrow });
+			Assert.Equal(new[] { false, true, true, false }, Flags(rate));
 		}
 
 		[Fact]
 		public void RestrictionMaskSetsEachFlagFromItsBitAndOverwritesTheLastMask() {
 			var rate = new wsInventoryLineRate { iRestrictions = 9 };
-			Assert.Equal(new[] { true, false, false, true }, new[] { rate.bClose, rate.bCloseCheckIn, rate.bCloseCheckOut, rate.bCloseCheckOutTomorrow });
+			Assert.Equal(new[] { true, false, false, true }, Flags(rate));
 			rate.iRestrictions = 0;
-			Assert.Equal(new[] { false, false, false, false }, new[] { rate.bClose, rate.bCloseCheckIn, rate.bCloseCheckOut, rate.bCloseCheckOutTomorrow });
+			Assert.Equal(new[] { false, false, false, false }, Flags(rate));
 		}
 
 		[Fact]
