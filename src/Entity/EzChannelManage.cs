@@ -13,10 +13,10 @@ namespace RalteRia.Data.Entity {
 	/// read replaces it with a fresh empty one.
 	/// </summary>
 	public class ChannelInfoExtension {
-		private a _Container;
-		public a Container {
+		private ChannelInfo _Container;
+		public ChannelInfo Container {
 			get {
-				if (_Container == null) _Container = new a ();
+				if (_Container == null) _Container = new ChannelInfo ();
 				return _Container;
 			}
 			set {
@@ -24,16 +24,16 @@ namespace RalteRia.Data.Entity {
 			}
 		}
 		public string TimeStamp { 
-			get { return Container.a1; }
-			set { Container.a1 = value; }
+			get { return Container.TimeStamp; }
+			set { Container.TimeStamp = value; }
 		}
 		public string Creation {
-			get { return Container.a2; }
-			set { Container.a2 = value; }
+			get { return Container.Creation; }
+			set { Container.Creation = value; }
 		}
 	}
-	public class a {
-		public string a1 { get; set; }
-		public string a2 {  get; set; }
+	public class ChannelInfo {
+		public string TimeStamp { get; set; }
+		public string Creation {  get; set; }
 	}
 }

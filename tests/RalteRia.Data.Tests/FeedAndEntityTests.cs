@@ -31,7 +31,7 @@ namespace RalteRia.Data.Tests {
 			Assert.Equal(("u-1", 3, "4580", "Dana"), (payment.UniqueId, payment.Payments, payment.Card, payment.Holder));
 
 			var info = new ChannelInfoExtension { TimeStamp = "2024-06-05T10:00", Creation = "2024-06-01" };
-			Assert.Equal(("2024-06-05T10:00", "2024-06-01"), (info.Container.a1, info.Container.a2));
+			Assert.Equal(("2024-06-05T10:00", "2024-06-01"), (info.Container.TimeStamp, info.Container.Creation));
 			info.Container = null;
 			Assert.Null(info.TimeStamp);
 			Assert.NotNull(info.Container);
