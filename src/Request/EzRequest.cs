@@ -111,7 +111,7 @@ namespace RalteRia.Data.Request {
 		public DateTime Value {
 			get {
 				try {
-					return Convert.ToDateTime ((string) (Year.ToString () + '-' + Month.ToString () + '-' + Day.ToString ()));
+					return Convert.ToDateTime (Year.ToString () + '-' + Month.ToString () + '-' + Day.ToString ());
 				} catch {
 				}
 				return Convert.ToDateTime ("2001-01-01");
