@@ -13,9 +13,9 @@ namespace RalteRia.Data.Common {
 		/// List.Contains and Remove will.
 		/// </summary>
 		public override bool Equals(object Obj) {
-			EzBcomItem a = Obj as EzBcomItem;
-			if (a == null) return false;
-			return a.ItemId == ItemId;
+			EzBcomItem Rec = Obj as EzBcomItem;
+			if (Rec == null) return false;
+			return Rec.ItemId == ItemId;
 		}
 	}
 
